@@ -14,6 +14,8 @@ namespace StoryDiagram
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FrmMain());
+            // FrmMain's FormClosing stores its place and size; they are kept for the next start here.
+            Properties.Settings.Default.Save();
         }
     }
 }

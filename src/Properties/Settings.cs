@@ -15,6 +15,19 @@ namespace StoryDiagram.Properties
     public static Settings Default { get; } = (Settings)Synchronized( new Settings() );
 
     /// <summary>
+    /// Assigns every setting its loaded value: Mono's Save() writes a setting that was never
+    /// assigned in this run as an empty value, which a Color reads back as Color.Empty.
+    /// </summary>
+    protected override void OnSettingsLoaded( object sender, SettingsLoadedEventArgs e )
+    {
+      base.OnSettingsLoaded( sender, e );
+      foreach ( SettingsProperty property in Properties )
+      {
+        this[ property.Name ] = this[ property.Name ];
+      }
+    }
+
+    /// <summary>
     /// The listDoubleClick values: show the chart, or edit its list entry.
     /// </summary>
     public enum ListDoubleClick

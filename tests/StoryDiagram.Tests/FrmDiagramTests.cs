@@ -69,9 +69,12 @@ namespace StoryDiagram.Tests
       Ui.Run( () =>
       {
         var chart = OpenChart();
+        // The main window saved the settings; the next run reads them back.
+        Properties.Settings.Default.Reload();
         var card = AddCard( chart, "Alice" );
         Ui.Raise( card, "OnClick", EventArgs.Empty );
         Assert.Same( card, Ui.Field<PersonEx>( chart, "_PersonEx" ) );
+        Assert.Equal( Color.Red, card.FocusColor );
         Ui.Answer( () => Ui.Click( chart, "toolInfo" ), Person( "Alicia", "" ) );
         Assert.Equal( "Alicia", card.PersonName );
         Assert.Equal( "Alicia", ( (CPersonData)card.Tag ).StrName );

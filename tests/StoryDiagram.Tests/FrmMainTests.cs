@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -36,6 +37,40 @@ namespace StoryDiagram.Tests
     private static void Select( FrmMain main, int row )
     {
       Ui.Field<ListView>( main, "listView" ).Items[ row ].Selected = true;
+    }
+
+    /// <summary>Runs the program's own start, acts on its main window, then closes it.</summary>
+    private static void StartProgram( Action<FrmMain> act )
+    {
+      using ( var timer = new Timer { Interval = 100 } )
+      {
+        timer.Tick += ( s, e ) =>
+        {
+          var main = Application.OpenForms.OfType<FrmMain>().FirstOrDefault( f => f.Visible );
+          if ( main != null )
+          {
+            timer.Stop();
+            act( main );
+            main.Close();
+          }
+        };
+        timer.Start();
+        typeof( FrmMain ).Assembly.EntryPoint.Invoke( null, new object[ 0 ] );
+      }
+    }
+
+    [Fact]
+    public void MainWindowPlaceAndSizeComeBackAtTheNextStart()
+    {
+      Ui.Run( () =>
+      {
+        StartProgram( main => { main.Location = new Point( 40, 50 ); main.Size = new Size( 500, 400 ); } );
+        // Drops what was not saved, as a new run would.
+        Properties.Settings.Default.Reload();
+        var place = Rectangle.Empty;
+        StartProgram( main => place = main.Bounds );
+        Assert.Equal( new Rectangle( 40, 50, 500, 400 ), place );
+      } );
     }
 
     [Fact]

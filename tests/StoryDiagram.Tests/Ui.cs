@@ -1,6 +1,7 @@
 // Helpers that run the program's forms on a thread of their own and answer its modal dialogs.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -20,7 +21,14 @@ namespace StoryDiagram.Tests
       {
         try
         {
-          Properties.Settings.Default.Reset();
+          // A new user's run: Mono's Reset() keeps some saved values, so the settings file goes.
+          var data = Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData );
+          foreach ( var file in Directory.CreateDirectory( data ).GetFiles( "user.config", SearchOption.AllDirectories )
+            .Where( f => File.ReadAllText( f.FullName ).Contains( "StoryDiagram.Properties.Settings" ) ) )
+          {
+            file.Delete();
+          }
+          Properties.Settings.Default.Reload();
           body();
         }
         catch ( Exception e )
