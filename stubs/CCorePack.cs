@@ -16,11 +16,12 @@ namespace CorePack
     public static string MyDocumentsPath => Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments );
 
     /// <summary>
-    /// Hands a web address (or a file) to the system's opener.
+    /// Hands a web address (or a file) to the system's opener, xdg-open. Mono's shell execute finds
+    /// xdg-open but reports failure without starting it, so it is run by name.
     /// </summary>
     public static void Shell( string url )
     {
-      Process.Start( new ProcessStartInfo( url ) { UseShellExecute = true } );
+      Process.Start( "xdg-open", url );
     }
 
     /// <summary>

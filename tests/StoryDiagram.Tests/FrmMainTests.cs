@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -166,6 +167,39 @@ namespace StoryDiagram.Tests
         Select( main, 0 );
         Ui.Answer( () => Ui.Raise( Ui.Field<ListView>( main, "listView" ), "OnDoubleClick", EventArgs.Empty ), Regist( "Alicia", "edited" ) );
         Assert.Equal( new[] { "1 Alicia edited" }, Rows( main ) );
+      } );
+    }
+
+    [Fact]
+    public void HelpItemHandsItsAddressToTheSystemOpener()
+    {
+      Ui.Run( () =>
+      {
+        // An opener named xdg-open, first on PATH, that writes down what it was given.
+        var bin = Directory.CreateDirectory( Path.Combine( Path.GetTempPath(), Path.GetRandomFileName() ) ).FullName;
+        var given = Path.Combine( bin, "given" );
+        File.WriteAllText( Path.Combine( bin, "xdg-open" ), "#!/bin/sh\necho \"$1\" > " + given + "\n" );
+        Process.Start( "chmod", "+x " + Path.Combine( bin, "xdg-open" ) ).WaitForExit();
+        var path = Environment.GetEnvironmentVariable( "PATH" );
+        Environment.SetEnvironmentVariable( "PATH", bin + ":" + path );
+        try
+        {
+          var main = new FrmMain();
+          main.Show();
+          Ui.Click( main, "helpDeveloper" );
+          var text = "";
+          for ( int i = 0; i < 50 && text == ""; i++ )
+          {
+            System.Threading.Thread.Sleep( 100 );
+            text = File.Exists( given ) ? File.ReadAllText( given ) : "";
+          }
+          Assert.Equal( "https://software-home.example/blog/\n", text );
+          Assert.True( main.Visible );
+        }
+        finally
+        {
+          Environment.SetEnvironmentVariable( "PATH", path );
+        }
       } );
     }
 
