@@ -30,11 +30,16 @@ namespace StoryDiagram
                 {
                     xml = XDocument.Load(xmlFileName);
                 }
-                catch
+                catch (System.Exception ex)
                 {
                     // A missing or malformed file gives null, but the object still counts as open,
-                    // so save can create the file.
+                    // so save can create the file. Why a file that exists could not be read is
+                    // kept in strError.
                     xml = null;
+                    if (!(ex is FileNotFoundException))
+                    {
+                        strError = ex.Message;
+                    }
                 }
             }
             return (xml);

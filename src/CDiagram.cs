@@ -1,7 +1,8 @@
 /*
  * Wraps one XML file path with an open flag. Open loads the document only when the flag is clear,
- * returns null on any load failure, and otherwise returns the cached document. Save writes text as
- * UTF-8 only while open, and Close just clears the flag, so callers go Open, Save, Close.
+ * returns null on any load failure, keeping in strError why a file that exists could not be read,
+ * and otherwise returns the cached document. Save writes text as UTF-8 only while open, and Close
+ * just clears the flag, so callers go Open, Save, Close.
  */
 using System;
 using System.IO;
@@ -33,9 +34,14 @@ namespace StoryDiagram
         {
           xml = XDocument.Load( xmlFileName );
         }
-        catch
+        catch ( Exception ex )
         {
           xml = null;
+          // A missing file is a new, empty list; any other failure is kept for the caller.
+          if ( !( ex is FileNotFoundException ) )
+          {
+            strError = ex.Message;
+          }
         }
       }
       return xml;

@@ -63,8 +63,8 @@ namespace StoryDiagram
             {
                 int iLenth = _dd.Length;
                 // A single entry with bData false is the placeholder that dbSelect leaves for an
-                // empty or unreadable file. It is overwritten, not kept before the new entry.
-                if ((_dd.Length == 1) & (_dd[0].bData == false))
+                // empty or missing file. It is overwritten, not kept before the new entry.
+                if ((_dd.Length == 1) && (_dd[0].bData == false))
                 {
                     iLenth = 0;
                 }
@@ -111,11 +111,15 @@ namespace StoryDiagram
         }
         /// <summary>
         /// Starts from one empty placeholder, so a missing file or a file with no entries still
-        /// yields a one-element array.
+        /// yields a one-element array. A file that exists but can't be read throws.
         /// </summary>
         public CDiagramList[] dbSelect()
         {
             XDocument Xml = _CLauncher.open();
+            if (_CLauncher.strError != "")
+            {
+                throw new System.IO.IOException(_CLauncher.strError);
+            }
 
             Array.Resize(ref _dd, 1);
             _dd[0] = new CDiagramList();
@@ -130,8 +134,8 @@ namespace StoryDiagram
                     CDiagramList wk = new CDiagramList();
                     wk.bData = true;
                     wk.isData = 1;
-                    // dbSelect numbers entries from 0, in file order.
-                    wk.index = i;
+                    // dbSelect numbers entries from 1, in file order.
+                    wk.index = i + 1;
                     wk.name = e.Element("name").Value;
                     wk.fileName = e.Element("fileName").Value;
                     wk.memo = e.Element("memo").Value;

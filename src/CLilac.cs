@@ -1,10 +1,12 @@
 /*
  * Keeps the chart list as an in-memory array and moves it to and from one XML file through a
- * CDiagram. DbSelect rebuilds the array from root/diagramList elements, DbInsert and DbUpdate
- * merge one entry by FileName, and DbSave writes the given array back as new XML text. DbUpdate
- * works on the shared array, so the two-argument constructor or DbSelect must set it first.
+ * CDiagram. DbSelect rebuilds the array from root/diagramList elements, or throws when the file
+ * exists but can't be read. DbInsert and DbUpdate merge one entry by FileName, and DbSave writes
+ * the given array back as new XML text. DbUpdate works on the shared array, so the two-argument
+ * constructor or DbSelect must set it first.
  */
 using System;
+using System.IO;
 using System.Security;
 using System.Xml.Linq;
 
@@ -105,8 +107,12 @@ namespace StoryDiagram
     public CDiagramList[] DbSelect()
     {
       var xml = _CLauncher.Open();
-      // Resets to one placeholder, which is the result when the file is missing or unreadable; the
-      // first element read overwrites it.
+      if ( _CLauncher.strError != "" )
+      {
+        throw new IOException( _CLauncher.strError );
+      }
+      // Resets to one placeholder, which is the result when the file is missing; the first element
+      // read overwrites it.
       Array.Resize( ref _dd, 1 );
       _dd[ 0 ] = new CDiagramList();
       if ( xml != null )
@@ -119,7 +125,7 @@ namespace StoryDiagram
           {
             BData = true,
             IsData = 1,
-            Index = i,
+            Index = i + 1,
             Name = item.Element( "name" ).Value,
             FileName = item.Element( "fileName" ).Value,
             Memo = item.Element( "memo" ).Value

@@ -86,11 +86,11 @@ namespace StoryDiagram
             Image ret;
             try
             {
-                WebClient wc = new WebClient();
-                Stream stream = wc.OpenRead(strUrl);
-                Bitmap image = new Bitmap(stream);
-                stream.Close();  
-                ret = image;
+                using (WebClient wc = new WebClient())
+                using (Stream stream = wc.OpenRead(strUrl))
+                {
+                    ret = new Bitmap(stream);
+                }
                 noImageNo = -1;
             }
             catch

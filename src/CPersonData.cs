@@ -1,9 +1,9 @@
 /*
  * Holds one character's group, name, memo, image location and relationship lines, and produces the
  * picture shown on the card. GetImage(string) downloads the image through WebClient and decodes it
- * into a Bitmap. On any failure it falls back to a stock picture picked by the noImageDefault
- * setting. NoImageNo records that state: -1 while a real picture is loaded, otherwise a fallback
- * number.
+ * into a Bitmap. On any failure it falls back to a stock picture, the first time picked by the
+ * noImageDefault setting. NoImageNo records that state: -1 while a real picture is loaded,
+ * otherwise the fallback number.
  */
 using System.Drawing;
 using System.Net;
@@ -48,11 +48,11 @@ namespace StoryDiagram
     /// <summary>
     /// noImage画像を取得する
     /// </summary>
-    private Image NoImage()
+    private Image NoImage( int iNo )
     {
       Image im;
-      // Settings 0 to 5 pick one of six stock images; any other value gets the black one.
-      switch ( Properties.Settings.Default.noImageDefault )
+      // Numbers 0 to 5 pick one of six stock images; any other value gets the black one.
+      switch ( iNo )
       {
         case 0:
           im = Properties.Resources.noImage_Black;
@@ -85,8 +85,7 @@ namespace StoryDiagram
     /// <param name="iNo">no_image画像番号</param>
     public Image GetImage( int iNo )
     {
-      // iNo is only stored in NoImageNo; the picture itself still comes from the setting.
-      var im = NoImage();
+      var im = NoImage( iNo );
       NoImageNo = iNo;
       return im;
     }
@@ -101,11 +100,11 @@ namespace StoryDiagram
       // 画像があった場合
       try
       {
-        var wc = new WebClient();
-        var st = wc.OpenRead( strUrl );
-        var bm = new Bitmap( st );
-        st.Close();
-        im = bm;
+        using ( var wc = new WebClient() )
+        using ( var st = wc.OpenRead( strUrl ) )
+        {
+          im = new Bitmap( st );
+        }
         NoImageNo = -1;
       }
       catch
@@ -116,7 +115,7 @@ namespace StoryDiagram
         {
           NoImageNo = Properties.Settings.Default.noImageDefault;
         }
-        im = NoImage();
+        im = NoImage( NoImageNo );
       }
       return im;
     }

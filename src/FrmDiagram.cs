@@ -3,7 +3,8 @@
  * LineShapes on a ShapeContainer over the same PictureBox, sharing its coordinates. Mode flags
  * steer the mouse handlers. _isLineing, set by the line button and cleared by the pointer button,
  * makes a press on a card start a line instead of a drag. _isLineWriter then lets
- * PictureBox_MouseMove stretch that line, and _isDraging lets a card's own MouseMove move it.
+ * PictureBox_MouseMove stretch that line until the pointer button, and _isDraging lets a card's
+ * own MouseMove move it.
  * _PersonEx is the selected card used by the info button.
  */
 using Microsoft.VisualBasic.PowerPacks;
@@ -91,8 +92,10 @@ namespace StoryDiagram
     /// </summary>
     private void FrmSave()
     {
-      Properties.Settings.Default.frmDiagramSize = Size;
-      Properties.Settings.Default.frmDiagramPoint = Location;
+      // A minimized window keeps its normal place and size in RestoreBounds.
+      var bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+      Properties.Settings.Default.frmDiagramSize = bounds.Size;
+      Properties.Settings.Default.frmDiagramPoint = bounds.Location;
       Properties.Settings.Default.Save();
     }
 
@@ -126,6 +129,7 @@ namespace StoryDiagram
         // The picture is loaded again from the image location on each edit.
         px.PersonImage = cx.GetImage();
       }
+      frmPerson.Dispose();
     }
 
     /// <summary>
@@ -178,6 +182,7 @@ namespace StoryDiagram
         // Added to pictureBox, so the card's Location is in picture-box coordinates.
         pictureBox.Controls.Add( px );
       }
+      frmPerson.Dispose();
     }
 
     /// <summary>
@@ -414,8 +419,9 @@ namespace StoryDiagram
     /// </summary>
     private void ToolPointer_Click( object sender, EventArgs e )
     {
-      // Returns to drag-and-select mode.
+      // Returns to drag-and-select mode; a line in progress stays where its end was.
       _isLineing = false;
+      _isLineWriter = false;
       toolPerson.Enabled = true;
       toolInfo.Enabled = true;
     }

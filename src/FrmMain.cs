@@ -162,6 +162,7 @@ namespace StoryDiagram
 
                 RefreshEx();
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -289,13 +290,24 @@ namespace StoryDiagram
             }
 
             // The chosen file is loaded by DbSelect and replaces _dd completely. bSave is then
-            // true because memory now matches the file.
+            // true because memory now matches the file. A file that can't be read is reported,
+            // and leaves _dd as it was and the path empty.
             CLilac dbManager = new CLilac(strTemp);
-           _dd = dbManager.DbSelect();
+            try
+            {
+                _dd = dbManager.DbSelect();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("ファイルを開けませんでした。" + Environment.NewLine + ex.Message, "Story Diagram");
+                this._strStoryDiagramBaseFile = "";
+                return false;
+            }
             // 画面項目を更新
             RefreshEx();
             // リストに更新
             bSave = true;
+            bRes = true;
 
             return bRes;
         }
@@ -425,9 +437,9 @@ namespace StoryDiagram
 
                 }
 
-                // DbSave writes all of _dd, hidden records included, to strTemp. An exception
-                // returns false and leaves bSave as it was, so the unsaved prompt comes up again
-                // later.
+                // DbSave writes all of _dd, hidden records included, to strTemp. An exception is
+                // shown, returns false and leaves bSave as it was, so the unsaved prompt comes up
+                // again later.
                 CLilac dbManager = new CLilac(strTemp, _dd);
                 try
                 {
@@ -436,8 +448,9 @@ namespace StoryDiagram
                     // 保存した
                     bSave = true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("ファイルを保存できませんでした。" + Environment.NewLine + ex.Message, "Story Diagram");
                     bRes = false;
                 }
             }
@@ -460,10 +473,11 @@ namespace StoryDiagram
         private void FrmSave()
         {
             // Runs from FormClosing even when the close is cancelled, so every close attempt
-            // copies the current location and size. This method makes no Save call on the
-            // settings.
-            StoryDiagram.Properties.Settings.Default.frmMainPoint = Location;
-            StoryDiagram.Properties.Settings.Default.frmMainSize = Size;
+            // copies the current location and size, the normal ones when minimized. This method
+            // makes no Save call on the settings.
+            Rectangle bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+            StoryDiagram.Properties.Settings.Default.frmMainPoint = bounds.Location;
+            StoryDiagram.Properties.Settings.Default.frmMainSize = bounds.Size;
         }
         #endregion
         #endregion
@@ -576,8 +590,8 @@ namespace StoryDiagram
         {
             // XmlFileNew runs only when changes were pending and the user chose Yes or No.
             // Clearing the path afterwards makes XmlFileOpne always show the picker. If the picker
-            // is cancelled, the list stays cleared in that case, and otherwise the current list
-            // stays.
+            // is cancelled or the file can't be read, the list stays cleared in that case, and
+            // otherwise the current list stays with its path.
             if (!bSave)
             {
                 DialogResult dRes = MessageBox.Show("リストが更新されています。" + Environment.NewLine + "データを保存しますか？", "Story Diagram", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -598,8 +612,12 @@ namespace StoryDiagram
                 }
                 XmlFileNew();
             }
+            string strOld = this._strStoryDiagramBaseFile;
             this._strStoryDiagramBaseFile = "";
-            XmlFileOpne();
+            if (!XmlFileOpne())
+            {
+                this._strStoryDiagramBaseFile = strOld;
+            }
         }
 
         private void FileSave_Click(object sender, EventArgs e)

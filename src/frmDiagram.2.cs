@@ -386,6 +386,7 @@ namespace StoryDiagram
         private void toolPointer_Click(object sender, EventArgs e)
         {
             _isLineing = false;
+            _isLineWriter = false;
             toolPerson.Enabled = true;
             // Info is re-enabled only if a card still has focus.
             toolInfo.Enabled = (_PersonEx != null);

@@ -213,8 +213,8 @@ namespace StoryDiagram
             string strBase = _strStoryDiagramBaseFile;
             CLilac xml;
             // An empty name means no file is chosen yet, so the user picks one. A name already
-            // set, as from the command line, is opened directly. Cancelling returns false and
-            // keeps the current list.
+            // set, as from the command line, is opened directly. Cancelling, or a file that can't
+            // be read, returns false and keeps the current list; the latter also empties the name.
             if (strBase == "")
             {
                 OpenFileDialog ofd = new OpenFileDialog();
@@ -238,10 +238,20 @@ namespace StoryDiagram
 
             }
             xml = new CLilac(strBase);       // Story Diagram専用File Class
-            _dd = xml.dbSelect();
+            try
+            {
+                _dd = xml.dbSelect();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("ファイルを開けませんでした。" + Environment.NewLine + ex.Message, "Story Diagram");
+                _strStoryDiagramBaseFile = "";
+                return false;
+            }
             RefreshEx();                    
             // A freshly loaded list matches its file, so it counts as saved.
             bSave = true;         
+            bRet = true;
             return bRet;
         }
         //---------------------------------------
@@ -333,6 +343,8 @@ namespace StoryDiagram
                             }
                             catch
                             {
+                                // 失敗した場合は、元のファイル名で保存
+                                strBase = oDialog.FileName;
                                 _strStoryDiagramBaseFile = strBase;
                             }
                         }
@@ -500,11 +512,16 @@ namespace StoryDiagram
                     return;
                 }
                 // Only an unsaved list is cleared here. The file name is emptied below in every
-                // case, so xmlFileOpne always shows the open dialog.
+                // case, so xmlFileOpne always shows the open dialog; when nothing is opened, the
+                // name is put back.
                 xmlFileNew();
             }
+            string strBase = _strStoryDiagramBaseFile;
             _strStoryDiagramBaseFile = "";
-            xmlFileOpne();
+            if (xmlFileOpne() == false)
+            {
+                _strStoryDiagramBaseFile = strBase;
+            }
         }
         //--------------------------------------
         private void fileSave_Click(object sender, EventArgs e)
@@ -600,7 +617,6 @@ namespace StoryDiagram
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 bSaveType = xmlFileSave();
-                                bSaveType = true;
                             }
                             else
                             {
@@ -646,7 +662,6 @@ namespace StoryDiagram
                         MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                     {
                         bSaveType = xmlFileSave();
-                        bSaveType = true;
                     }
                     else
                     {

@@ -116,6 +116,8 @@ namespace StoryDiagram.Tests
         Assert.Equal( new Point( 300, 280 ), line.EndPoint );
 
         Ui.Click( chart, "toolPointer" );
+        Ui.Raise( pictureBox, "OnMouseMove", Left( 400, 400 ) );
+        Assert.Equal( new Point( 300, 280 ), line.EndPoint );
         Ui.Raise( card, "OnMouseDown", Left( 10, 10 ) );
         Ui.Raise( card, "OnMouseMove", Left( 20, 10 ) );
         Assert.Equal( new Point( 110, 50 ), card.Location );

@@ -113,6 +113,45 @@ namespace StoryDiagram.Tests
       } );
     }
 
+    /// <summary>Answers the open dialog with a file.</summary>
+    private static Action<Form> Choose( string path )
+    {
+      return f =>
+      {
+        f.Controls.OfType<ComboBox>().Single( c => c.Text == "*.sdp" ).Text = path;
+        f.Controls.OfType<Button>().Single( b => b.Text == "Open" ).PerformClick();
+      };
+    }
+
+    private static string[] Names( FrmMain main )
+    {
+      return Ui.Field<ListView>( main, "listView" ).Items.Cast<ListViewItem>().Select( li => li.SubItems[ 1 ].Text ).ToArray();
+    }
+
+    [Fact]
+    public void OpenReadsTheListAndAnUnreadableFileLeavesItAsItWas()
+    {
+      Ui.Run( () =>
+      {
+        var path = Path.GetTempFileName();
+        var first = MainWithTwoCharts();
+        Ui.SetField( first, "_strStoryDiagramBaseFile", path );
+        Ui.Click( first, "fileSave" );
+
+        var main = new FrmMain();
+        main.Show();
+        Ui.Answer( () => Ui.Click( main, "fileOpen" ), Choose( path ) );
+        Assert.Equal( new[] { "Alice", "Bob" }, Names( main ) );
+
+        // A list file cut short: the message box follows the open dialog.
+        var bad = Path.GetTempFileName();
+        File.WriteAllText( bad, "<root><diagramList><name>Kept</name>" );
+        Ui.Answer( () => Ui.Click( main, "fileOpen" ), Choose( bad ), Ui.Close( DialogResult.OK ) );
+        Assert.Equal( new[] { "Alice", "Bob" }, Names( main ) );
+        Assert.Equal( path, Ui.Field<string>( main, "_strStoryDiagramBaseFile" ) );
+      } );
+    }
+
     [Fact]
     public void SavingAnEmptyListOnlyWarns()
     {
