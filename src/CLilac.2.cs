@@ -8,15 +8,15 @@ namespace StoryDiagram
     /// </summary>
     public class CLilac
     {
-        private CDiagram _CLauncher = null;
+        private CDiagram _xmlFile = null;
         private CDiagramList[] _dd = null;
         public CLilac(string strFileName)
         {
-            _CLauncher = new CDiagram(strFileName);
+            _xmlFile = new CDiagram(strFileName);
         }
         public CLilac(string strFileName, CDiagramList[] dds)
         {
-            _CLauncher = new CDiagram(strFileName);
+            _xmlFile = new CDiagram(strFileName);
             _dd = dds;
         }
 
@@ -103,9 +103,9 @@ namespace StoryDiagram
 
             // open must come before save, because CDiagram.save writes only while open. close lets
             // the next open read the file again.
-            _CLauncher.open();
-            _CLauncher.save(strXml);
-            _CLauncher.close();
+            _xmlFile.open();
+            _xmlFile.save(strXml);
+            _xmlFile.close();
 
             return isError;
         }
@@ -115,10 +115,10 @@ namespace StoryDiagram
         /// </summary>
         public CDiagramList[] dbSelect()
         {
-            XDocument Xml = _CLauncher.open();
-            if (_CLauncher.strError != "")
+            XDocument Xml = _xmlFile.open();
+            if (_xmlFile.strError != "")
             {
-                throw new System.IO.IOException(_CLauncher.strError);
+                throw new System.IO.IOException(_xmlFile.strError);
             }
 
             Array.Resize(ref _dd, 1);

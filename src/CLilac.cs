@@ -14,17 +14,17 @@ namespace StoryDiagram
 {
   public class CLilac
   {
-    private readonly CDiagram _CLauncher;
+    private readonly CDiagram _xmlFile;
     private CDiagramList[] _dd;
 
     public CLilac( string strFileName )
     {
-      _CLauncher = new CDiagram( strFileName );
+      _xmlFile = new CDiagram( strFileName );
     }
 
     public CLilac( string strFileName, CDiagramList[] dds )
     {
-      _CLauncher = new CDiagram( strFileName );
+      _xmlFile = new CDiagram( strFileName );
       _dd = dds;
     }
 
@@ -98,18 +98,18 @@ namespace StoryDiagram
       strXmlFile += "</root>" + Environment.NewLine;
 
       // Save writes only while the wrapper is open, so Open must come first.
-      _CLauncher.Open();
-      _CLauncher.Save( strXmlFile );
-      _CLauncher.Close();
+      _xmlFile.Open();
+      _xmlFile.Save( strXmlFile );
+      _xmlFile.Close();
       return f;
     }
 
     public CDiagramList[] DbSelect()
     {
-      var xml = _CLauncher.Open();
-      if ( _CLauncher.strError != "" )
+      var xml = _xmlFile.Open();
+      if ( _xmlFile.strError != "" )
       {
-        throw new IOException( _CLauncher.strError );
+        throw new IOException( _xmlFile.strError );
       }
       // Resets to one placeholder, which is the result when the file is missing; the first element
       // read overwrites it.

@@ -242,7 +242,7 @@ namespace StoryDiagram
         /// ベースファイルを開く。
         /// </summary>
         /// <returns>正常に開けたらTrue。</returns>
-        private bool XmlFileOpne()
+        private bool XmlFileOpen()
         {
             bool bRes = false;
             // ベースファイルの有無調査
@@ -589,7 +589,7 @@ namespace StoryDiagram
         private void FileOpen_Click(object sender, EventArgs e)
         {
             // XmlFileNew runs only when changes were pending and the user chose Yes or No.
-            // Clearing the path afterwards makes XmlFileOpne always show the picker. If the picker
+            // Clearing the path afterwards makes XmlFileOpen always show the picker. If the picker
             // is cancelled or the file can't be read, the list stays cleared in that case, and
             // otherwise the current list stays with its path.
             if (!bSave)
@@ -614,7 +614,7 @@ namespace StoryDiagram
             }
             string strOld = this._strStoryDiagramBaseFile;
             this._strStoryDiagramBaseFile = "";
-            if (!XmlFileOpne())
+            if (!XmlFileOpen())
             {
                 this._strStoryDiagramBaseFile = strOld;
             }

@@ -69,7 +69,7 @@ namespace StoryDiagram
                 {
                     // 引数=ファイル名をセットする
                     _strStoryDiagramBaseFile = CMD_LINE_ARG;
-                    xmlFileOpne();
+                    xmlFileOpen();
                 }
             }
         }
@@ -207,7 +207,7 @@ namespace StoryDiagram
         //--------------------------------------
         //           Xmlファイルを開く
         //--------------------------------------
-        private bool xmlFileOpne()
+        private bool xmlFileOpen()
         {
             bool bRet = false;
             string strBase = _strStoryDiagramBaseFile;
@@ -512,13 +512,13 @@ namespace StoryDiagram
                     return;
                 }
                 // Only an unsaved list is cleared here. The file name is emptied below in every
-                // case, so xmlFileOpne always shows the open dialog; when nothing is opened, the
+                // case, so xmlFileOpen always shows the open dialog; when nothing is opened, the
                 // name is put back.
                 xmlFileNew();
             }
             string strBase = _strStoryDiagramBaseFile;
             _strStoryDiagramBaseFile = "";
-            if (xmlFileOpne() == false)
+            if (xmlFileOpen() == false)
             {
                 _strStoryDiagramBaseFile = strBase;
             }
