@@ -82,7 +82,6 @@ namespace StoryDiagram
       var f = false;
       var strXmlFile = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + Environment.NewLine;
       strXmlFile += "<root>" + Environment.NewLine;
-      var lo = 1;
       foreach ( var dd in dds )
       {
         strXmlFile += "\t<diagramList>" + Environment.NewLine;
@@ -93,7 +92,6 @@ namespace StoryDiagram
         strXmlFile += "\t\t<fileName>" + SecurityElement.Escape( dd.FileName ) + "</fileName>" + Environment.NewLine;
         strXmlFile += "\t\t<memo>" + SecurityElement.Escape( dd.Memo ) + "</memo>" + Environment.NewLine;
         strXmlFile += "\t</diagramList>" + Environment.NewLine;
-        lo++;
       }
       strXmlFile += "</root>" + Environment.NewLine;
 

@@ -352,7 +352,7 @@ namespace StoryDiagram
       switch ( Properties.Settings.Default.personDoubleClick )
       {
         case 0:
-          if ( (object)_PersonEx == (object)px )
+          if ( _PersonEx == px )
           {
             return;
           }

@@ -196,10 +196,8 @@ namespace StoryDiagram
             // Any open form whose caption equals the record's Name counts as that diagram's
             // window, and the first match ends the search. Two records with the same Name
             // therefore bring up the same window.
-            System.Collections.IEnumerator ie = Application.OpenForms.GetEnumerator();
-            while (ie.MoveNext())
+            foreach (Form fr in Application.OpenForms)
             {
-                Form fr = (Form)ie.Current;
                 if (fr.Text == dd.Name)
                 {
                     fr.Show();

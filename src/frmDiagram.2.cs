@@ -219,13 +219,13 @@ namespace StoryDiagram
         /// </summary>
         private void personEx_MouseHover(object sender, EventArgs e)
         {
-            PersonEx p = (PersonEx)((PersonEx)sender);
+            PersonEx p = (PersonEx)sender;
             p.Height = 230;
         }
 
         private void personEx_MouseLeave(object sender, EventArgs e)
         {
-            PersonEx p = (PersonEx)((PersonEx)sender);
+            PersonEx p = (PersonEx)sender;
             if (StoryDiagram.Properties.Settings.Default.personMinimum)
             {
                 p.Height = 30;
@@ -299,14 +299,14 @@ namespace StoryDiagram
             {
                 _PersonEx.lostFocusEx();
             }
-            PersonEx p = (PersonEx)((PersonEx)sender);
+            PersonEx p = (PersonEx)sender;
             p.setFocusEx();
             toolInfo.Enabled = true;
             _PersonEx = p;
         }
         private void personEx_DoubleClick(object sender, EventArgs e)
         {
-            PersonEx p = (PersonEx)((PersonEx)sender);
+            PersonEx p = (PersonEx)sender;
             // Setting 0 moves focus to this card, 1 does nothing, and 2 opens the editor.
             switch (StoryDiagram.Properties.Settings.Default.personDoubleClick)
             {
