@@ -21,7 +21,7 @@ namespace StoryDiagram
         /// <summary>
         ///   データを削除したかどうかを示す
         ///  0:no Delete
-        ///  1:Dadaを削除
+        ///  1:Dataを削除
         /// </summary>
         public int isDelete { get; set; }
         /// <summary>

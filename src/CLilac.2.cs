@@ -61,18 +61,18 @@ namespace StoryDiagram
 
             if (bnew)
             {
-                int iLenth = _dd.Length;
+                int iLength = _dd.Length;
                 // A single entry with bData false is the placeholder that dbSelect leaves for an
                 // empty or missing file. It is overwritten, not kept before the new entry.
                 if ((_dd.Length == 1) && (_dd[0].bData == false))
                 {
-                    iLenth = 0;
+                    iLength = 0;
                 }
-                Array.Resize(ref _dd, iLenth + 1);
+                Array.Resize(ref _dd, iLength + 1);
                 // Appended entries are numbered from 1. Appending to three entries gives index 4.
-                dd.index = iLenth + 1;
-                _dd[iLenth] = new CDiagramList();
-                _dd[iLenth] = dd;
+                dd.index = iLength + 1;
+                _dd[iLength] = new CDiagramList();
+                _dd[iLength] = dd;
             }
             return (_dd);
         }
@@ -127,9 +127,9 @@ namespace StoryDiagram
             if (Xml != null)
             {
                 var root = Xml.Element("root");
-                var chapiterLists = root.Elements("diagramList");
+                var diagramLists = root.Elements("diagramList");
                 int i = 0;
-                foreach (var e in chapiterLists)
+                foreach (var e in diagramLists)
                 {
                     CDiagramList wk = new CDiagramList();
                     wk.bData = true;

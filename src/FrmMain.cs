@@ -117,7 +117,7 @@ namespace StoryDiagram
         /// <param name="bDelete">削除フラグ</param>
         private void FileRegst(CDiagramList dd, bool bDelete)
         {
-            // FileRegstのロケーラショ
+            // FileRegstのロケーション
             if (StoryDiagram.Properties.Settings.Default.frmFileRegistPoint.X == 0)
             {
                 // A stored dialog location of exactly (0,0) counts as unset, so the main window's
@@ -464,9 +464,9 @@ namespace StoryDiagram
             return bRes;
         }
         #endregion
-        #region 終了時処理の綱
+        #region 終了時処理
         /// <summary>
-        /// フォ1ムの終了時の処理
+        /// フォームの終了時の処理
         /// </summary>
         private void FrmSave()
         {

@@ -49,7 +49,7 @@ namespace StoryDiagram
             switch (StoryDiagram.Properties.Settings.Default.diagramToolbar)
             {
                 case 0:
-                    //centter top
+                    //center top
                     toolStrip.Dock = DockStyle.Top;
                     toolStrip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
                     break;
