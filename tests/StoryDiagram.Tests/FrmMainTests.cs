@@ -123,11 +123,6 @@ namespace StoryDiagram.Tests
       };
     }
 
-    private static string[] Names( FrmMain main )
-    {
-      return Ui.Field<ListView>( main, "listView" ).Items.Cast<ListViewItem>().Select( li => li.SubItems[ 1 ].Text ).ToArray();
-    }
-
     [Fact]
     public void OpenReadsTheListAndAnUnreadableFileLeavesItAsItWas()
     {
@@ -141,13 +136,13 @@ namespace StoryDiagram.Tests
         var main = new FrmMain();
         main.Show();
         Ui.Answer( () => Ui.Click( main, "fileOpen" ), Choose( path ) );
-        Assert.Equal( new[] { "Alice", "Bob" }, Names( main ) );
+        Assert.Equal( new[] { "1 Alice first", "2 Bob second" }, Rows( main ) );
 
         // A list file cut short: the message box follows the open dialog.
         var bad = Path.GetTempFileName();
         File.WriteAllText( bad, "<root><diagramList><name>Kept</name>" );
         Ui.Answer( () => Ui.Click( main, "fileOpen" ), Choose( bad ), Ui.Close( DialogResult.OK ) );
-        Assert.Equal( new[] { "Alice", "Bob" }, Names( main ) );
+        Assert.Equal( new[] { "1 Alice first", "2 Bob second" }, Rows( main ) );
         Assert.Equal( path, Ui.Field<string>( main, "_strStoryDiagramBaseFile" ) );
       } );
     }
